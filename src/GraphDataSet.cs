@@ -1,3 +1,5 @@
+using DRNBuilder2;
+
 /// <remarks/>
 [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/hpid/WebInterViewerService/GraphDataSet.xsd")]
 [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/hpid/WebInterViewerService/GraphDataSet.xsd", IsNullable = false)]

@@ -2,6 +2,9 @@ using System;
 using System.Xml.Serialization;
 using System.Drawing;
 
+namespace DRNBuilder2
+{
+
    
 
     /// <summary>
@@ -456,9 +459,9 @@ using System.Drawing;
                 }
                 if ((Target.x == Source.x) && (Target.y < Source.y))
                 {
-                    // Unlike the black variant, the vertical-upward phase arrow ends at the
-                    // target's mid-height, not its bottom edge.
-                    PointF end = new PointF(Target.x + left, Target.y + top + Target.height / 2);
+                    // Like the black variant, the vertical-upward phase arrow ends at the
+                    // target's bottom edge.
+                    PointF end = new PointF(Target.x + left, Target.y + top + Target.height);
                     g.DrawLine(p, start, end);
                     PointF[] arrow = { end, new PointF(end.X + 6, end.Y + 8), new PointF(end.X - 6, end.Y + 8) };
                     g.FillPolygon(b, arrow);
@@ -725,9 +728,9 @@ using System.Drawing;
             }
             if ((Target.x == Source.x) && (Target.y < Source.y))
             {
-                // Vertical upward case: the end is only 10 px below Target.y, so the line reaches
-                // into the box rather than stopping at its bottom edge.
-                PointF end = new PointF(Target.x + left, Target.y + top + 10);
+                // Vertical upward case: the end is 10 px below the target's bottom edge, like the
+                // other upward cases, so the box does not hide the bar.
+                PointF end = new PointF(Target.x + left, Target.y + top + Target.height + 10);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { new PointF(end.X - 6, end.Y), new PointF(end.X + 6, end.Y) };
@@ -747,3 +750,4 @@ using System.Drawing;
         }
 
     }
+}

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 
+namespace DRNBuilder2
+{
 /// <remarks/>
 [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/hpid/WebInterViewerService/GraphDataSet.xsd")]
 public class Vertex {
@@ -319,4 +321,5 @@ public class Vertex {
         g.DrawRectangle(g2, X, top + y, width + 10, height);
         g.DrawString(name, Form1.font, Form1.blackbrush, X + 2, top + y);
     }
+}
 }

@@ -13,29 +13,32 @@ namespace DRNBuilder2
         public void running(DRNBuilder2.Vertex[] nodes_waiting, DRNBuilder2.Interaction[] edge, System.Collections.ArrayList not_positioned)
         {
 
-            System.Collections.ArrayList succeed_nodes = new System.Collections.ArrayList();
-            // find all the successors
-            DRNBuilder2.Vertex[] not_posi_no = (DRNBuilder2.Vertex[])not_positioned.ToArray(typeof(DRNBuilder2.Vertex));
             for (int i = 0; i < nodes_waiting.Length; i++)
             {
+                // Made for each waiting node, so it places only its own successors, from what the
+                // earlier ones left.
+                System.Collections.ArrayList succeed_nodes = new System.Collections.ArrayList();
+                // find all the successors
+                DRNBuilder2.Vertex[] not_posi_no = (DRNBuilder2.Vertex[])not_positioned.ToArray(typeof(DRNBuilder2.Vertex));
 
                 for (int m = 0; m < not_posi_no.Length; m++)
                 {
                     for (int n = 0; n < edge.Length; n++)
                     {
-                        // A neighbour is taken whichever way the edge points, and is removed from
-                        // not_positioned so a later waiting node cannot claim it again.
+                        // A neighbour is taken whichever way the edge points, and only once, and is
+                        // removed from not_positioned so a later waiting node cannot claim it again.
                         if (edge[n].Source == nodes_waiting[i] && edge[n].Target == not_posi_no[m])
                         {
                             succeed_nodes.Add(not_posi_no[m]);
                             not_positioned.Remove(not_posi_no[m]);
+                            break;
                         }
                         // no consider the direct of edge
                         else if (edge[n].Target == nodes_waiting[i] && edge[n].Source == not_posi_no[m])
                         {
                             succeed_nodes.Add(not_posi_no[m]);
                             not_positioned.Remove(not_posi_no[m]);
-
+                            break;
                         }
                     }
                 }
@@ -60,8 +63,8 @@ namespace DRNBuilder2
 
                 }
                 int findsuccessors = 0;
-                // Recursion goes on while any waiting node has an outdegree above zero; the return
-                // inside the loop ends the remaining waiting nodes too.
+                // Recursion goes on while any waiting node has an outdegree above zero; the
+                // remaining waiting nodes are extended either way.
                 foreach (DRNBuilder2.Vertex vertex in nodes_waiting)
                 {
                     if (vertex.outdegree > 0)
@@ -72,10 +75,6 @@ namespace DRNBuilder2
                 if (findsuccessors == 1)
                 {
                     running(eliminated, edge, not_positioned);
-                }
-                else 
-                {
-                    return;
                 }
             }
 
