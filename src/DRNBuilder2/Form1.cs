@@ -236,32 +236,36 @@ namespace DRNBuilder2
                 return;
             }
             Graphics g = e.Graphics;
+            // read once: the offset and the label gap are the same for every part
+            float left = this.left;
+            float top = this.top;
+            int fontgap = font.Height;
             foreach (Interaction edge in this.interactions)
             {
                 switch (edge.edgegroup)
                 {
-                    case "arrow": edge.drawarrow(g, this.left, this.top, edge.edgephase, font.Height); break;
-                    case "block": edge.drawblock(g, this.left, this.top, edge.edgephase, font.Height); break;
-                    case "omniarrow": edge.drawomniarrows(g, this.left, this.top, edge.edgephase, font.Height); break;
-                    case "omniblock": edge.drawomniblock(g, this.left, this.top, edge.edgephase, font.Height); break;
-                    case "phase": edge.drawphasearrows(g, this.left, this.top, edge.edgephase, font.Height); break;
-                    default: edge.draw(g, this.left, this.top); break;
+                    case "arrow": edge.drawarrow(g, left, top, edge.edgephase, fontgap); break;
+                    case "block": edge.drawblock(g, left, top, edge.edgephase, fontgap); break;
+                    case "omniarrow": edge.drawomniarrows(g, left, top, edge.edgephase, fontgap); break;
+                    case "omniblock": edge.drawomniblock(g, left, top, edge.edgephase, fontgap); break;
+                    case "phase": edge.drawphasearrows(g, left, top, edge.edgephase, fontgap); break;
+                    default: edge.draw(g, left, top); break;
                 }
             }
             foreach (Vertex v in this.vertices)
             {
                 if (v == this.selected)
                 {
-                    v.drawyellow(g, this.left, this.top);
+                    v.drawyellow(g, left, top);
                     continue;
                 }
                 switch (v.shape)
                 {
-                    case "diamond": v.drawdiamond(g, this.left, this.top); break;
-                    case "doublerectangle": v.drawDoubleRectangle(g, this.left, this.top); break;
-                    case "boldborder": v.drawBoldBorder(g, this.left, this.top); break;
-                    case "phase": v.drawphase(g, this.left, this.top); break;
-                    default: v.draw(g, this.left, this.top); break;
+                    case "diamond": v.drawdiamond(g, left, top); break;
+                    case "doublerectangle": v.drawDoubleRectangle(g, left, top); break;
+                    case "boldborder": v.drawBoldBorder(g, left, top); break;
+                    case "phase": v.drawphase(g, left, top); break;
+                    default: v.draw(g, left, top); break;
                 }
             }
         }
