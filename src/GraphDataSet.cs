@@ -134,7 +134,7 @@ public class Nodes {
     }
        
     /// <remarks/>
-    [System.Xml.Serialization.XmlElementAttribute("node_attributes ", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    [System.Xml.Serialization.XmlElementAttribute("node_attributes", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
     public Node_attributes node_attributes {
         get {
             return this.node_attributesField;
@@ -526,7 +526,7 @@ public class Node_attributes {
     private string descriptionField;
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlElementAttribute("nodegroup_attribute ", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    [System.Xml.Serialization.XmlElementAttribute("nodegroup_attribute", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
     public Nodegroup_attribute nodegroup_attribute {
         get {
             return this.nodegroup_attributeField;

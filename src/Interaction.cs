@@ -41,6 +41,7 @@ namespace DRNBuilder2
         {
             Pen p = new Pen(Color.Black);
             g.DrawLine(p, Source.x + left, Source.y + Source.height/2+ top, Target.x  + left, Target.y + Target.height/2 + top);            
+            p.Dispose();
         }
         /// <summary>
         /// Draws an elbowed arrow: one horizontal and one vertical segment meeting at an inflection
@@ -211,6 +212,9 @@ namespace DRNBuilder2
                 g.FillPolygon(b, arrow);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
+            p.Dispose();
+            f.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -349,6 +353,9 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
            
+            p.Dispose();
+            f.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -477,6 +484,10 @@ namespace DRNBuilder2
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
            
+                r.Dispose();
+                p.Dispose();
+                f.Dispose();
+                b.Dispose();
         }
 
         /// <summary>
@@ -622,6 +633,10 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
+            p.Dispose();
+            p2.Dispose();
+            f.Dispose();
+            b.Dispose();
         }
 
         /// <summary>
@@ -747,6 +762,10 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
 
+            p.Dispose();
+            p2.Dispose();
+            f.Dispose();
+            b.Dispose();
         }
 
     }

@@ -272,6 +272,7 @@ public class Vertex {
         g.DrawRectangle(Form1.bluepen, X, top + y, width + 10, height);
 
         g.DrawString(name, Form1.font, Form1.blackbrush, X + 2, top + y);
+        b.Dispose();
     }
 
 
@@ -303,6 +304,7 @@ public class Vertex {
         g.DrawRectangle(p, X - 2, (top + y) - 2, width + 10 + 4, height + 4); // draw the double rectangle
         
         g.DrawString(name, Form1.font, Form1.blackbrush, X + 2, top + y);
+        p.Dispose();
     }
 
     /// <summary>
@@ -320,6 +322,7 @@ public class Vertex {
         g.FillRectangle(Form1.whitebrush, X, top + y, width + 10, height);
         g.DrawRectangle(g2, X, top + y, width + 10, height);
         g.DrawString(name, Form1.font, Form1.blackbrush, X + 2, top + y);
+        g2.Dispose();
     }
 }
 }

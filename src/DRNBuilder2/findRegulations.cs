@@ -16,7 +16,7 @@ namespace DRNBuilder2
 
                 // Each value is parsed as float, so text that is not a number throws, and
                 // precision is float's before summing in double.
-                total = total + float.Parse(gene.GeneValues[i]);
+                total = total + float.Parse(gene.GeneValues[i], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // With zero time points this is 0/0, giving NaN; e.g. values 1, 2, 6 over 3 points

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using DRNBuilder2;
 using Xunit;
 
@@ -35,6 +36,19 @@ namespace DRNBuilder2.Tests
                 Assert.True(gene(form, "CDC20").width > gene(form, "SBF").width);
                 Assert.All(form.vertices, v => Assert.Equal(Form1.font.Height, v.height));
             }
+        }
+
+        [Fact]
+        public void NodeGroupDefinitionsAreRead()
+        {
+            string xml = "<GraphDataSet xmlns=\"http://schemas.example/hpid/WebInterViewerService/GraphDataSet.xsd\"><DiF xmlns=\"\"><nodes>"
+                + "<node_attributes><nodegroup_attribute><nodegroup name=\"kinase\"><color>red</color></nodegroup></nodegroup_attribute></node_attributes>"
+                + "</nodes></DiF></GraphDataSet>";
+            // read as File > Open network reads a file
+            GraphDataSet data = (GraphDataSet)new XmlSerializer(typeof(GraphDataSet)).Deserialize(new StringReader(xml));
+            Nodegroup group = data.Items[0].nodes.node_attributes.nodegroup_attribute.nodegroup;
+            Assert.Equal("kinase", group.name);
+            Assert.Equal("red", group.color);
         }
 
         [Fact]
