@@ -61,20 +61,20 @@ namespace DRNBuilder2
             // the code treats x as the horizontal centre and y as the top edge.
             PointF start = new PointF(Source.x + left, Source.y + Source.height / 2 + top);
             
-            // A is the target box's height/width ratio. Comparing it with eka, the slope magnitude
-            // of the centre-to-centre line, picks the edge to aim for: steeper than A means the
-            // top or bottom edge, shallower means a side.
+            // A is the target box's height/width ratio. Comparing it with slope, the magnitude of
+            // the centre-to-centre line's slope, picks the edge to aim for: steeper than A means
+            // the top or bottom edge, shallower means a side.
             double A = Target.height / Target.width;
-            // Math.Abs keeps alpha in [0, pi/2], so eka is never negative. The quadrant comes only
-            // from the sign tests on x and y in each branch.
+            // Math.Abs keeps alpha in [0, pi/2], so slope is never negative. The quadrant comes
+            // only from the sign tests on x and y in each branch.
             double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
             double c = Math.Cos(alpha);
             double s = Math.Sin(alpha);
-            float eka = (float)Math.Tan(alpha);
+            float slope = (float)Math.Tan(alpha);
             // Target is right of and above the source, and the line is steep. The elbow goes
             // vertical first, then horizontal into the target's left side. The 8 px margin leaves
             // room for the arrowhead.
-            if (((Target.x - Source.x) > 8 + Target.width / 2) && (Target.y < Source.y) && (eka > A) )
+            if (((Target.x - Source.x) > 8 + Target.width / 2) && (Target.y < Source.y) && (slope > A) )
             {
                 PointF end = new PointF(Target.x + left - Target.width / 2, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -91,7 +91,7 @@ namespace DRNBuilder2
 
             // Target is right of and above the source, and the line is shallow. The elbow goes
             // horizontal first, then up into the target's bottom edge at Target.y + height.
-            if ((Target.x > Source.x) && ((Source.y - Target.y) > 8 + Target.height / 2) && (eka < A) )
+            if ((Target.x > Source.x) && ((Source.y - Target.y) > 8 + Target.height / 2) && (slope < A) )
             {
                 PointF end = new PointF(Target.x + left, Target.y + top + Target.height);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -104,7 +104,7 @@ namespace DRNBuilder2
 
             // Target is below the source, and the line is shallow. The elbow goes horizontal, then
             // down onto the target's top edge.
-            if ((Target.x >= Source.x) && ((Target.y - Source.y) >= (8 + Target.height / 2)) && (eka <= A) )
+            if ((Target.x >= Source.x) && ((Target.y - Source.y) >= (8 + Target.height / 2)) && (slope <= A) )
             {
                 PointF end = new PointF(Target.x + left, Target.y + top);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -114,7 +114,7 @@ namespace DRNBuilder2
                 g.FillPolygon(b, arrow);
                 g.DrawString(text, f, b, Target.x + left+2, Target.y - fontgap + top);
             }
-            if ((Target.x - Source.x > 8 + Target.width / 2) && (Target.y > Source.y) && (eka > A) )
+            if ((Target.x - Source.x > 8 + Target.width / 2) && (Target.y > Source.y) && (slope > A) )
             {
                 PointF end = new PointF(Target.x + left - Target.width / 2, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -128,7 +128,7 @@ namespace DRNBuilder2
             // When the target is to the left, its right side is taken as Target.x + width/2 + 10.
             // The threshold is therefore 18 rather than 8, which keeps the same 8 px margin past
             // that extra 10.
-            if ((Source.x - Target.x > 18 + Target.width / 2) && (Target.y > Source.y) && (eka > A) )
+            if ((Source.x - Target.x > 18 + Target.width / 2) && (Target.y > Source.y) && (slope > A) )
             {
                 PointF end = new PointF(Target.x + left + Target.width / 2+10, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -140,7 +140,7 @@ namespace DRNBuilder2
             }
             
             
-            if ((Target.x <= Source.x) && (Target.y - Source.y >= 8 + Target.height / 2) && (eka <= A) )
+            if ((Target.x <= Source.x) && (Target.y - Source.y >= 8 + Target.height / 2) && (slope <= A) )
             {
                 // Left-of-source variants land 10 px right of Target.x, matching the +10 used for
                 // the right side.
@@ -153,7 +153,7 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
 
-            if ((Target.x < Source.x) && ((Source.y - Target.y) >= (8 + Target.height / 2)) && (eka < A) )
+            if ((Target.x < Source.x) && ((Source.y - Target.y) >= (8 + Target.height / 2)) && (slope < A) )
             {
                 PointF end = new PointF(Target.x + left+10, Target.y + top + Target.height);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -163,7 +163,7 @@ namespace DRNBuilder2
                 g.FillPolygon(b, arrow);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Source.x - Target.x > 18 + Target.width / 2) && (Target.y < Source.y) && (eka > A) )
+            if ((Source.x - Target.x > 18 + Target.width / 2) && (Target.y < Source.y) && (slope > A) )
             {
                 PointF end = new PointF(Target.x + left+10+ Target.width / 2, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -236,16 +236,16 @@ namespace DRNBuilder2
             // 8, end.Y - 6) and (end.X - 8, end.Y + 6), a right-pointing head.
             float c = (float)Math.Cos(alpha);
             float s = (float)Math.Sin(alpha);
-            float eka = (float)Math.Tan(alpha);
+            float slope = (float)Math.Tan(alpha);
             // Steep line up and to the right: the end lands on the target's bottom edge, Target.y
-            // + height. It is offset left of centre by height/(2*eka). For example, height 20 and
-            // eka 2 give an offset of 5 px.
-            if ((Target.x > Source.x) && (Target.y < Source.y) && (eka > A))
+            // + height. It is offset left of centre by height/(2*slope). For example, height 20
+            // and slope 2 give an offset of 5 px.
+            if ((Target.x > Source.x) && (Target.y < Source.y) && (slope > A))
             {
 
                 // The two height/2 terms add up to the full height, placing the end on the bottom
                 // edge.
-                PointF end = new PointF(Target.x + left - Target.height / (2 * eka), (Target.y + top) + Target.height / 2 + Target.height / 2);
+                PointF end = new PointF(Target.x + left - Target.height / (2 * slope), (Target.y + top) + Target.height / 2 + Target.height / 2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X - 8 * c - 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X - 8 * c + 6 * s, end.Y + 8 * s + 6 * c) };
@@ -253,12 +253,12 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x > Source.x) && (Target.y < Source.y) && (eka < A))
+            if ((Target.x > Source.x) && (Target.y < Source.y) && (slope < A))
             {
 
-                // Shallow line up and to the right: the end lands on the left side, width*eka/2
-                // below mid-height. For example, width 40 and eka 0.25 give 5 px.
-                PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 + Target.width*eka/2);
+                // Shallow line up and to the right: the end lands on the left side, width*slope/2
+                // below mid-height. For example, width 40 and slope 0.25 give 5 px.
+                PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 + Target.width*slope/2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X - 8 * c - 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X - 8 * c + 6 * s, end.Y + 8 * s + 6 * c) };
@@ -266,11 +266,11 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            // The <= tests also take the flat case, Target.y == Source.y with eka 0, which ends at
-            // the left side's mid-height.
-            if ((Target.x >= Source.x) && (Target.y >= Source.y) && (eka <= A))
+            // The <= tests also take the flat case, Target.y == Source.y with slope 0, which ends
+            // at the left side's mid-height.
+            if ((Target.x >= Source.x) && (Target.y >= Source.y) && (slope <= A))
             {
-                PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 - Target.width*eka/2);
+                PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 - Target.width*slope/2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X - 8 * c + 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X - 8 * c - 6 * s, end.Y - 8 * s + 6 * c) };
@@ -279,11 +279,11 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
 
             }
-            if ((Target.x > Source.x) && (Target.y > Source.y) && (eka > A))
+            if ((Target.x > Source.x) && (Target.y > Source.y) && (slope > A))
             {
                 // Here the two height/2 terms cancel, placing the end on the target's top edge,
                 // Target.y.
-                PointF end = new PointF(Target.x + left - Target.height / (2 * eka), (Target.y + top) + Target.height / 2 - Target.height / 2);
+                PointF end = new PointF(Target.x + left - Target.height / (2 * slope), (Target.y + top) + Target.height / 2 - Target.height / 2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X - 8 * c + 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X - 8 * c - 6 * s, end.Y - 8 * s + 6 * c) };
@@ -291,11 +291,11 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x < Source.x) && (Target.y > Source.y) && (eka > A))
+            if ((Target.x < Source.x) && (Target.y > Source.y) && (slope > A))
             {
                 // When the target is to the left, the edge offsets are added instead of
                 // subtracted, plus the same 10 px right-side padding.
-                PointF end = new PointF(Target.x + left + Target.height / (2 * eka) + 10, Target.y + top + Target.height / 2 - Target.height / 2);
+                PointF end = new PointF(Target.x + left + Target.height / (2 * slope) + 10, Target.y + top + Target.height / 2 - Target.height / 2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X + 8 * c - 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X + 8 * c + 6 * s, end.Y - 8 * s + 6 * c) };
@@ -303,9 +303,9 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x <= Source.x) && (Target.y >= Source.y) && (eka <= A))
+            if ((Target.x <= Source.x) && (Target.y >= Source.y) && (slope <= A))
             {
-                PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 - Target.width*eka/2);
+                PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 - Target.width*slope/2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X + 8 * c - 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X + 8 * c + 6 * s, end.Y - 8 * s + 6 * c) };
@@ -313,9 +313,9 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x < Source.x) && (Target.y < Source.y) && (eka < A))
+            if ((Target.x < Source.x) && (Target.y < Source.y) && (slope < A))
             {
-                PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 + Target.width*eka/2);
+                PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 + Target.width*slope/2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X + 8 * c + 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X + 8 * c - 6 * s, end.Y + 8 * s + 6 * c) };
@@ -323,9 +323,9 @@ namespace DRNBuilder2
 
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x < Source.x) && (Target.y < Source.y) && (eka > A))
+            if ((Target.x < Source.x) && (Target.y < Source.y) && (slope > A))
             {
-                PointF end = new PointF(Target.x + left + Target.height / (2 * eka) + 10, Target.y + top + Target.height / 2 + Target.height / 2);
+                PointF end = new PointF(Target.x + left + Target.height / (2 * slope) + 10, Target.y + top + Target.height / 2 + Target.height / 2);
                 g.DrawLine(p, start, end);
 
                 PointF[] arrow = { end, new PointF(end.X + 8 * c + 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X + 8 * c - 6 * s, end.Y + 8 * s + 6 * c) };
@@ -379,12 +379,12 @@ namespace DRNBuilder2
                 double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
                 float c = (float)Math.Cos(alpha);
                 float s = (float)Math.Sin(alpha);
-                float eka = (float)Math.Tan(alpha);
+                float slope = (float)Math.Tan(alpha);
 
-                if ((Target.x > Source.x) && (Target.y < Source.y) && (eka > A))
+                if ((Target.x > Source.x) && (Target.y < Source.y) && (slope > A))
                 {
 
-                    PointF end = new PointF(Target.x + left - Target.height / (2 * eka), (Target.y + top) + Target.height / 2 + Target.height/2);
+                    PointF end = new PointF(Target.x + left - Target.height / (2 * slope), (Target.y + top) + Target.height / 2 + Target.height/2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X - 8 * c - 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X - 8 * c + 6 * s, end.Y + 8 * s + 6 * c) };
@@ -392,10 +392,10 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x > Source.x) && (Target.y < Source.y) && (eka < A))
+                if ((Target.x > Source.x) && (Target.y < Source.y) && (slope < A))
                 {
 
-                    PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 + Target.width*eka/2);
+                    PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 + Target.width*slope/2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X - 8 * c - 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X - 8 * c + 6 * s, end.Y + 8 * s + 6 * c) };
@@ -403,9 +403,9 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x >= Source.x) && (Target.y >= Source.y) && (eka <= A))
+                if ((Target.x >= Source.x) && (Target.y >= Source.y) && (slope <= A))
                 {
-                    PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 - Target.width*eka/2);
+                    PointF end = new PointF(Target.x + left - Target.width / 2, (Target.y + top) + Target.height / 2 - Target.width*slope/2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X - 8 * c + 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X - 8 * c - 6 * s, end.Y - 8 * s + 6 * c) };
@@ -414,9 +414,9 @@ namespace DRNBuilder2
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
 
                 }
-                if ((Target.x > Source.x) && (Target.y > Source.y) && (eka > A))
+                if ((Target.x > Source.x) && (Target.y > Source.y) && (slope > A))
                 {
-                    PointF end = new PointF(Target.x + left - Target.height / (2 * eka), (Target.y + top) + Target.height / 2 - Target.height / 2);
+                    PointF end = new PointF(Target.x + left - Target.height / (2 * slope), (Target.y + top) + Target.height / 2 - Target.height / 2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X - 8 * c + 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X - 8 * c - 6 * s, end.Y - 8 * s + 6 * c) };
@@ -424,9 +424,9 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x < Source.x) && (Target.y > Source.y) && (eka > A))
+                if ((Target.x < Source.x) && (Target.y > Source.y) && (slope > A))
                 {
-                    PointF end = new PointF(Target.x + left + Target.height / (2 * eka) + 10, Target.y + top + Target.height / 2 - Target.height / 2);
+                    PointF end = new PointF(Target.x + left + Target.height / (2 * slope) + 10, Target.y + top + Target.height / 2 - Target.height / 2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X + 8 * c - 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X + 8 * c + 6 * s, end.Y - 8 * s + 6 * c) };
@@ -434,9 +434,9 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x <= Source.x) && (Target.y >= Source.y) && (eka <= A))
+                if ((Target.x <= Source.x) && (Target.y >= Source.y) && (slope <= A))
                 {
-                    PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 - Target.width*eka/2);
+                    PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 - Target.width*slope/2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X + 8 * c - 6 * s, end.Y - 8 * s - 6 * c), new PointF(end.X + 8 * c + 6 * s, end.Y - 8 * s + 6 * c) };
@@ -444,9 +444,9 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x < Source.x) && (Target.y < Source.y) && (eka < A))
+                if ((Target.x < Source.x) && (Target.y < Source.y) && (slope < A))
                 {
-                    PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 + Target.width*eka/2);
+                    PointF end = new PointF(Target.x + left + Target.width / 2 + 10, Target.y + top + Target.height / 2 + Target.width*slope/2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X + 8 * c + 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X + 8 * c - 6 * s, end.Y + 8 * s + 6 * c) };
@@ -454,9 +454,9 @@ namespace DRNBuilder2
 
                     g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
                 }
-                if ((Target.x < Source.x) && (Target.y < Source.y) && (eka > A))
+                if ((Target.x < Source.x) && (Target.y < Source.y) && (slope > A))
                 {
-                    PointF end = new PointF(Target.x + left + Target.height / (2 * eka) + 10, Target.y + top + Target.height / 2 + Target.height / 2);
+                    PointF end = new PointF(Target.x + left + Target.height / (2 * slope) + 10, Target.y + top + Target.height / 2 + Target.height / 2);
                     g.DrawLine(p, start, end);
 
                     PointF[] arrow = { end, new PointF(end.X + 8 * c + 6 * s, end.Y + 8 * s - 6 * c), new PointF(end.X + 8 * c - 6 * s, end.Y + 8 * s + 6 * c) };
@@ -509,8 +509,8 @@ namespace DRNBuilder2
             double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
             double c = Math.Cos(alpha);
             double s = Math.Sin(alpha);
-            float eka = (float)Math.Tan(alpha);
-            if (((Target.x - Source.x) > 9 + Target.width / 2) && (Target.y < Source.y) && (eka > A))
+            float slope = (float)Math.Tan(alpha);
+            if (((Target.x - Source.x) > 9 + Target.width / 2) && (Target.y < Source.y) && (slope > A))
             {
                 // The end stops 9 px short of the target edge, so the bar stands clear of the box.
                 PointF end = new PointF(Target.x + left - Target.width / 2 - 9, Target.y + top + Target.height / 2);
@@ -524,7 +524,7 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
 
-            if ((Target.x > Source.x) && ((Source.y - Target.y) > 9 + Target.height / 2) && (eka < A))
+            if ((Target.x > Source.x) && ((Source.y - Target.y) > 9 + Target.height / 2) && (slope < A))
             {
                 PointF end = new PointF(Target.x + left, Target.y + top + Target.height + 9);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -535,7 +535,7 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
 
-            if ((Target.x >= Source.x) && ((Target.y - Source.y) >= (9 + Target.height / 2)) && (eka <= A))
+            if ((Target.x >= Source.x) && ((Target.y - Source.y) >= (9 + Target.height / 2)) && (slope <= A))
             {
                 PointF end = new PointF(Target.x + left, Target.y + top - 9);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -545,7 +545,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x - Source.x > 9 + Target.width / 2) && (Target.y > Source.y) && (eka > A))
+            if ((Target.x - Source.x > 9 + Target.width / 2) && (Target.y > Source.y) && (slope > A))
             {
                 PointF end = new PointF(Target.x + left - Target.width / 2 - 9, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -557,7 +557,7 @@ namespace DRNBuilder2
             }
 
             // The left-side threshold is 19: the 10 px right-side padding plus the 9 px gap.
-            if ((Source.x - Target.x > 19 + Target.width / 2) && (Target.y > Source.y) && (eka > A))
+            if ((Source.x - Target.x > 19 + Target.width / 2) && (Target.y > Source.y) && (slope > A))
             {
                 PointF end = new PointF(Target.x + left + Target.width / 2 + 10 + 9, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -569,7 +569,7 @@ namespace DRNBuilder2
             }
 
 
-            if ((Target.x <= Source.x) && (Target.y - Source.y >= 9 + Target.height / 2) && (eka <= A))
+            if ((Target.x <= Source.x) && (Target.y - Source.y >= 9 + Target.height / 2) && (slope <= A))
             {
                 PointF end = new PointF(Target.x + left + 10, Target.y + top - 9);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -580,7 +580,7 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
 
-            if ((Target.x < Source.x) && ((Source.y - Target.y) >= (9 + Target.height / 2)) && (eka < A))
+            if ((Target.x < Source.x) && ((Source.y - Target.y) >= (9 + Target.height / 2)) && (slope < A))
             {
                 PointF end = new PointF(Target.x + left + 10, Target.y + top + Target.height + 9);
                 PointF inflection = new PointF(end.X, start.Y);
@@ -590,7 +590,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Source.x - Target.x > 19 + Target.width / 2) && (Target.y < Source.y) && (eka > A))
+            if ((Source.x - Target.x > 19 + Target.width / 2) && (Target.y < Source.y) && (slope > A))
             {
                 PointF end = new PointF(Target.x + left + 10 + Target.width / 2 + 9, Target.y + top + Target.height / 2);
                 PointF inflection = new PointF(start.X, end.Y);
@@ -657,8 +657,8 @@ namespace DRNBuilder2
             double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
             double c = Math.Cos(alpha);
             double s = Math.Sin(alpha);
-            float eka = (float)Math.Tan(alpha);
-            if ((Target.x > Source.x) && (Target.y < Source.y) && (eka > A))
+            float slope = (float)Math.Tan(alpha);
+            if ((Target.x > Source.x) && (Target.y < Source.y) && (slope > A))
             {
                 // Steep upward case: the line ends 10 px below the target's bottom edge, and the
                 // bar is horizontal.
@@ -669,7 +669,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y + fontgap + top);
             }
-            if ((Target.x > Source.x) && (Target.y < Source.y) && (eka < A))
+            if ((Target.x > Source.x) && (Target.y < Source.y) && (slope < A))
             {
                 // Shallow case to the right: the line ends 10 px left of the left side at
                 // mid-height, and the bar is vertical.
@@ -682,7 +682,7 @@ namespace DRNBuilder2
                 // bar on that side.
                 g.DrawString(text, f, b, Target.x + left - Target.width / 2 - fontgap, Target.y + fontgap / 2 + top);
             }
-            if ((Target.x >= Source.x) && (Target.y >= Source.y) && (eka <= A))
+            if ((Target.x >= Source.x) && (Target.y >= Source.y) && (slope <= A))
             {
                 PointF end = new PointF(Target.x + left - 10 - Target.width / 2, (Target.y + top) + Target.height / 2);
                 g.DrawLine(p, start, end);
@@ -692,7 +692,7 @@ namespace DRNBuilder2
                 g.DrawString(text, f, b, Target.x + left - Target.width / 2 - fontgap, Target.y - fontgap / 2 + top);
 
             }
-            if ((Target.x > Source.x) && (Target.y > Source.y) && (eka > A))
+            if ((Target.x > Source.x) && (Target.y > Source.y) && (slope > A))
             {
                 PointF end = new PointF(Target.x + left, Target.y + top - 10);
                 g.DrawLine(p, start, end);
@@ -701,7 +701,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x < Source.x) && (Target.y > Source.y) && (eka > A))
+            if ((Target.x < Source.x) && (Target.y > Source.y) && (slope > A))
             {
                 PointF end = new PointF(Target.x + left, Target.y + top - 10);
                 g.DrawLine(p, start, end);
@@ -710,7 +710,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + 2, Target.y - fontgap + top);
             }
-            if ((Target.x <= Source.x) && (Target.y >= Source.y) && (eka <= A))
+            if ((Target.x <= Source.x) && (Target.y >= Source.y) && (slope <= A))
             {
                 // Right-side shallow case: 10 + width/2 + 10 puts the end 10 px beyond the padded
                 // right edge.
@@ -721,7 +721,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + Target.width / 2 + fontgap, Target.y - fontgap / 2 + top);
             }
-            if ((Target.x < Source.x) && (Target.y < Source.y) && (eka < A))
+            if ((Target.x < Source.x) && (Target.y < Source.y) && (slope < A))
             {
                 PointF end = new PointF(Target.x + left + 10 + Target.width / 2 + 10, Target.y + top + Target.height / 2);
                 g.DrawLine(p, start, end);
@@ -730,7 +730,7 @@ namespace DRNBuilder2
                 g.DrawLine(p2, arrow[0], arrow[1]);
                 g.DrawString(text, f, b, Target.x + left + Target.width / 2 + fontgap, Target.y - fontgap / 2 + top);
             }
-            if ((Target.x < Source.x) && (Target.y < Source.y) && (eka > A))
+            if ((Target.x < Source.x) && (Target.y < Source.y) && (slope > A))
             {
                 // Steep upward case to the left: the end is 10 px right of centre and 10 px below
                 // the bottom edge. The label goes fontgap below Target.y.
