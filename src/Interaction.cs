@@ -67,9 +67,7 @@ namespace DRNBuilder2
             double A = Target.height / Target.width;
             // Math.Abs keeps alpha in [0, pi/2], so slope is never negative. The quadrant comes
             // only from the sign tests on x and y in each branch.
-            double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
-            double c = Math.Cos(alpha);
-            double s = Math.Sin(alpha);
+            double alpha = Math.Atan(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x));
             float slope = (float)Math.Tan(alpha);
             // Target is right of and above the source, and the line is steep. The elbow goes
             // vertical first, then horizontal into the target's left side. The 8 px margin leaves
@@ -230,7 +228,7 @@ namespace DRNBuilder2
             PointF start = new PointF(Source.x + left, Source.y + Source.height / 2 + top);
             
             double A = Target.height / Target.width;
-            double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
+            double alpha = Math.Atan(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x));
             // c and s rotate the arrowhead. Each base point is 8 back along the line and 6 to
             // either side. For example, at alpha = 0 (c = 1, s = 0) the base points are (end.X -
             // 8, end.Y - 6) and (end.X - 8, end.Y + 6), a right-pointing head.
@@ -376,7 +374,7 @@ namespace DRNBuilder2
                 PointF start = new PointF(Source.x + left, Source.y + Source.height / 2 + top);
 
                 double A = Target.height / Target.width;
-                double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
+                double alpha = Math.Atan(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x));
                 float c = (float)Math.Cos(alpha);
                 float s = (float)Math.Sin(alpha);
                 float slope = (float)Math.Tan(alpha);
@@ -506,9 +504,7 @@ namespace DRNBuilder2
             PointF start = new PointF(Source.x + left, Source.y + Source.height / 2 + top);
          
             double A = Target.height / Target.width;
-            double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
-            double c = Math.Cos(alpha);
-            double s = Math.Sin(alpha);
+            double alpha = Math.Atan(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x));
             float slope = (float)Math.Tan(alpha);
             if (((Target.x - Source.x) > 9 + Target.width / 2) && (Target.y < Source.y) && (slope > A))
             {
@@ -654,9 +650,7 @@ namespace DRNBuilder2
             PointF start = new PointF(Source.x + left, Source.y + Source.height / 2 + top);
             
             double A = Target.height / Target.width;
-            double alpha = Math.Atan((double)(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x)));
-            double c = Math.Cos(alpha);
-            double s = Math.Sin(alpha);
+            double alpha = Math.Atan(Math.Abs(Target.y - Source.y) / Math.Abs(Target.x - Source.x));
             float slope = (float)Math.Tan(alpha);
             if ((Target.x > Source.x) && (Target.y < Source.y) && (slope > A))
             {
