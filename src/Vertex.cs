@@ -317,12 +317,12 @@ public class Vertex {
         // Opaque colour from fixed RGB components.
         Color lightGreen = Color.FromArgb(155, 187, 89);
 
-        Pen g2 = new Pen(lightGreen, 2);
+        Pen p = new Pen(lightGreen, 2);
 
         g.FillRectangle(Form1.whitebrush, X, top + y, width + 10, height);
-        g.DrawRectangle(g2, X, top + y, width + 10, height);
+        g.DrawRectangle(p, X, top + y, width + 10, height);
         g.DrawString(name, Form1.font, Form1.blackbrush, X + 2, top + y);
-        g2.Dispose();
+        p.Dispose();
     }
 }
 }
