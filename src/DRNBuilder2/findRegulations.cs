@@ -9,7 +9,6 @@ namespace DRNBuilder2
         /// <returns>Average value.</returns>
         public double cal_average( DRNBuilder2.Genes gene)
         {
-            double average = 0;
             double total = 0;
             for (int i = 0; i < gene.TimePoints; i++)
             {
@@ -21,9 +20,7 @@ namespace DRNBuilder2
 
             // With zero time points this is 0/0, giving NaN; e.g. values 1, 2, 6 over 3 points
             // give 3.
-            average = total / gene.TimePoints;
-
-            return average;
+            return total / gene.TimePoints;
         }
     }
 }
