@@ -43,10 +43,9 @@ namespace DRNBuilder2
                     }
                 }
                 // sort the successors according the outdegree
-                DegreeCompare_out dcout = new DegreeCompare_out();
                 // Ascending outdegree, so the loop below, walking from the end, places the highest
                 // outdegree successor first.
-                succeed_nodes.Sort(dcout);
+                succeed_nodes.Sort(new DegreeCompare_out());
                 DRNBuilder2.Vertex[] eliminated = (DRNBuilder2.Vertex[])succeed_nodes.ToArray(typeof(DRNBuilder2.Vertex));
 
                 Positioning pos = new Positioning();
